@@ -3,6 +3,7 @@ using System.IO;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
+using System.Text;
 
 namespace OFPHANCAGLMHOFIHONKCFGEKFOLEGPBCBDHB
 {
@@ -87,6 +88,25 @@ namespace OFPHANCAGLMHOFIHONKCFGEKFOLEGPBCBDHB
       {
       }
       return false;
+    }
+
+    internal static byte[] WHiY0G2iU = new byte[0];
+
+    internal static byte[] HZBkE80r9 = new byte[0];
+
+    internal static SymmetricAlgorithm HBOJAEGEGCBKADDCJKEHBAEKOMPHICMJEPIC()
+    {
+      return Aes.Create();
+    }
+
+    internal static AssemblyName ONPABJAOEIGDEHMFNLLHIGDBKPCIOPHIGELB(Assembly assembly)
+    {
+      return assembly.GetName();
+    }
+
+    internal static byte[] MJIGCPFNNKGADGELNOPFEOKJBEOPBNBJPBDC(string text)
+    {
+      return Encoding.UTF8.GetBytes(text);
     }
   }
 }
