@@ -40,7 +40,7 @@ namespace OFPHANCAGLMHOFIHONKCFGEKFOLEGPBCBDHB
           iv[15] = token[7];
         }
 
-        SymmetricAlgorithm algorithm = HBOJAEGEGCBKADDCJKEHBAEKOMPHICMJEPIC();
+        SymmetricAlgorithm algorithm = Aes.Create();
         algorithm.Mode = CipherMode.CBC;
         ICryptoTransform decryptor = algorithm.CreateDecryptor(key, iv);
         MemoryStream output = new MemoryStream();
@@ -57,7 +57,7 @@ namespace OFPHANCAGLMHOFIHONKCFGEKFOLEGPBCBDHB
 
       if (HZBkE80r9.Length == 0)
       {
-        HZBkE80r9 = MJIGCPFNNKGADGELNOPFEOKJBEOPBNBJPBDC(ONPABJAOEIGDEHMFNLLHIGDBKPCIOPHIGELB(typeof(ACAGKODPNDMKBMAAHOGHNMCHKFKAFDFKHBOL).Assembly).ToString());
+        HZBkE80r9 = Encoding.UTF8.GetBytes(typeof(ACAGKODPNDMKBMAAHOGHNMCHKFKAFDFKHBOL).Assembly.GetName().ToString());
       }
 
       int offset = 0;
@@ -93,20 +93,5 @@ namespace OFPHANCAGLMHOFIHONKCFGEKFOLEGPBCBDHB
     internal static byte[] WHiY0G2iU = new byte[0];
 
     internal static byte[] HZBkE80r9 = new byte[0];
-
-    internal static SymmetricAlgorithm HBOJAEGEGCBKADDCJKEHBAEKOMPHICMJEPIC()
-    {
-      return Aes.Create();
-    }
-
-    internal static AssemblyName ONPABJAOEIGDEHMFNLLHIGDBKPCIOPHIGELB(Assembly assembly)
-    {
-      return assembly.GetName();
-    }
-
-    internal static byte[] MJIGCPFNNKGADGELNOPFEOKJBEOPBNBJPBDC(string text)
-    {
-      return Encoding.UTF8.GetBytes(text);
-    }
   }
 }
