@@ -14,7 +14,7 @@ namespace OFPHANCAGLMHOFIHONKCFGEKFOLEGPBCBDHB
     {
       // The table is decrypted on the first call only; later calls reuse it as long as it is
       // non-empty.
-      if (WHiY0G2iU.Length == 0)
+      if (OffsetTable.Length == 0)
       {
         Assembly assembly = typeof(ACAGKODPNDMKBMAAHOGHNMCHKFKAFDFKHBOL).Assembly;
         BinaryReader reader = new BinaryReader(assembly.GetManifestResourceStream("7151907e-7f34-49dc-868a-44b25665a5c1"));
@@ -49,15 +49,15 @@ namespace OFPHANCAGLMHOFIHONKCFGEKFOLEGPBCBDHB
         // FlushFinalBlock must run before ToArray, or the last block and its padding are missing
         // from the output.
         cryptoStream.FlushFinalBlock();
-        WHiY0G2iU = output.ToArray();
+        OffsetTable = output.ToArray();
         output.Close();
         cryptoStream.Close();
         reader.Close();
       }
 
-      if (HZBkE80r9.Length == 0)
+      if (AssemblyNameBytes.Length == 0)
       {
-        HZBkE80r9 = Encoding.UTF8.GetBytes(typeof(ACAGKODPNDMKBMAAHOGHNMCHKFKAFDFKHBOL).Assembly.GetName().ToString());
+        AssemblyNameBytes = Encoding.UTF8.GetBytes(typeof(ACAGKODPNDMKBMAAHOGHNMCHKFKAFDFKHBOL).Assembly.GetName().ToString());
       }
 
       int offset = 0;
@@ -66,10 +66,10 @@ namespace OFPHANCAGLMHOFIHONKCFGEKFOLEGPBCBDHB
         // The four bytes at c form the index in machine byte order; on little-endian hardware, 05
         // 00 00 00 gives 5. If c is out of range, the exception is swallowed and offset stays 0.
         byte[] indexBytes = new byte[4];
-        indexBytes[0] = WHiY0G2iU[c];
-        indexBytes[1] = WHiY0G2iU[c + 1];
-        indexBytes[2] = WHiY0G2iU[c + 2];
-        indexBytes[3] = WHiY0G2iU[c + 3];
+        indexBytes[0] = OffsetTable[c];
+        indexBytes[1] = OffsetTable[c + 1];
+        indexBytes[2] = OffsetTable[c + 2];
+        indexBytes[3] = OffsetTable[c + 3];
         offset = BitConverter.ToInt32(indexBytes, 0);
       }
       catch
@@ -79,7 +79,7 @@ namespace OFPHANCAGLMHOFIHONKCFGEKFOLEGPBCBDHB
       try
       {
         // An out-of-range offset is swallowed and yields false.
-        if (HZBkE80r9[offset] == 128)
+        if (AssemblyNameBytes[offset] == 128)
         {
           return true;
         }
@@ -90,8 +90,8 @@ namespace OFPHANCAGLMHOFIHONKCFGEKFOLEGPBCBDHB
       return false;
     }
 
-    internal static byte[] WHiY0G2iU = new byte[0];
+    internal static byte[] OffsetTable = new byte[0];
 
-    internal static byte[] HZBkE80r9 = new byte[0];
+    internal static byte[] AssemblyNameBytes = new byte[0];
   }
 }

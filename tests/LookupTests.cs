@@ -11,10 +11,10 @@ public class LookupTests
   }
 
   [Fact]
-  public void FourBytesAtCIndexTheFlagTable()
+  public void FourBytesAtCAreTheOffsetIntoAssemblyNameBytes()
   {
-    ACAGKODPNDMKBMAAHOGHNMCHKFKAFDFKHBOL.WHiY0G2iU = new byte[] { 1, 0, 0, 0, 2, 0, 0, 0 };
-    ACAGKODPNDMKBMAAHOGHNMCHKFKAFDFKHBOL.HZBkE80r9 = new byte[] { 0, 128, 7 };
+    ACAGKODPNDMKBMAAHOGHNMCHKFKAFDFKHBOL.OffsetTable = new byte[] { 1, 0, 0, 0, 2, 0, 0, 0 };
+    ACAGKODPNDMKBMAAHOGHNMCHKFKAFDFKHBOL.AssemblyNameBytes = new byte[] { 0, 128, 7 };
     try
     {
       Assert.True(ACAGKODPNDMKBMAAHOGHNMCHKFKAFDFKHBOL.HBJFKINCBHHMHFBCEHNPDEHGNIIMOFGLNGBK(0));
@@ -23,8 +23,8 @@ public class LookupTests
     }
     finally
     {
-      ACAGKODPNDMKBMAAHOGHNMCHKFKAFDFKHBOL.WHiY0G2iU = new byte[0];
-      ACAGKODPNDMKBMAAHOGHNMCHKFKAFDFKHBOL.HZBkE80r9 = new byte[0];
+      ACAGKODPNDMKBMAAHOGHNMCHKFKAFDFKHBOL.OffsetTable = new byte[0];
+      ACAGKODPNDMKBMAAHOGHNMCHKFKAFDFKHBOL.AssemblyNameBytes = new byte[0];
     }
   }
 }
